@@ -15,7 +15,7 @@ namespace ZoomLa.BLL
             var conn = new SqliteConnection("Data Source=" + Path.Combine(HttpRuntime.AppDomainAppPath, "App_Data", "MIS.db"));
             conn.Open();
             var cmd = new SqliteCommand(sql, conn);
-            foreach (SqlParameter p in sp ?? new SqlParameter[0])
+            foreach (SqlParameter p in sp)
             {
                 string name = p.ParameterName.StartsWith("@") ? p.ParameterName : "@" + p.ParameterName;
                 cmd.Parameters.AddWithValue(name, p.Value ?? DBNull.Value);
