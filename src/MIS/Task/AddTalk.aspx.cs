@@ -29,12 +29,19 @@ public partial class MIS_Task_AddTalk : System.Web.UI.Page
             {
                 int TaskID = DataConverter.CLng(Request.QueryString["TID"]);
                 mpro = bpro.SelectByType(TaskID);
-                this.lblName.Text = HttpUtility.HtmlEncode(mpro.Name);
+                if (mpro != null)
+                {
+                    this.lblName.Text = HttpUtility.HtmlEncode(mpro.Name);
+                }
             }
             if (Request.QueryString["ID"] != null)
             {
                 int ID = DataConverter.CLng(Request.QueryString["ID"]);
                 model = bll.SelReturnModel(ID);
+                if (model == null)
+                {
+                    function.JsAlert("讨论不存在！", "TaskView.aspx?ID=" + Request.QueryString["TID"]);
+                }
                 this.txtTitle.Text = model.Title;
                 this.txtContent.Text = model.Content;
                 this.TextIsShare.Text = model.IsShare;

@@ -38,13 +38,16 @@ public partial class MIS_Task_TaskInfoView : System.Web.UI.Page
             {
                 int ID = DataConverter.CLng(Request.QueryString["ID"]);
                 model = bll.SelReturnModel(ID);
-                this.lblTitle.Text = HttpUtility.HtmlEncode(model.Title);
-                this.lblProStatus.Text = GetStatus(model.Status);
-                this.lblCreateTime.Text = model.CreateTime.ToString();
-                this.lblType.Text = GetType(model.Type);
-                this.lblLevel.Text = GetLevel(model.Level);
-                this.lblInputer.Text = HttpUtility.HtmlEncode(model.Inputer.ToString());
-                this.lblContent.Text = model.Content;
+                if (model != null)
+                {
+                    this.lblTitle.Text = HttpUtility.HtmlEncode(model.Title);
+                    this.lblProStatus.Text = GetStatus(model.Status);
+                    this.lblCreateTime.Text = model.CreateTime.ToString();
+                    this.lblType.Text = GetType(model.Type);
+                    this.lblLevel.Text = GetLevel(model.Level);
+                    this.lblInputer.Text = HttpUtility.HtmlEncode(model.Inputer.ToString());
+                    this.lblContent.Text = HttpUtility.HtmlEncode(model.Content);
+                }
             }
         }
     }
@@ -131,6 +134,9 @@ public partial class MIS_Task_TaskInfoView : System.Web.UI.Page
                 break;
             case 10:
                 Status = "其他";
+                break;
+            case 20:
+                Status = "讨论";
                 break;
             default:
                 Status = "记录";
