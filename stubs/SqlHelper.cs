@@ -17,8 +17,7 @@ namespace ZoomLa.BLL
             var cmd = new SqliteCommand(sql, conn);
             foreach (SqlParameter p in sp)
             {
-                string name = p.ParameterName.StartsWith("@") ? p.ParameterName : "@" + p.ParameterName;
-                cmd.Parameters.AddWithValue(name, p.Value ?? DBNull.Value);
+                cmd.Parameters.AddWithValue("@" + p.ParameterName, p.Value ?? DBNull.Value);
             }
             return cmd;
         }
