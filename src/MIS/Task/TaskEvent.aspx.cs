@@ -67,10 +67,10 @@ public partial class MIS_Task_TaskEvent : System.Web.UI.Page
         return result;
     }
 
-    protected string GetType(int Sta)
+    protected string GetType(int Type)
     {
         var result = "";
-        switch (Sta)
+        switch (Type)
         {
             case 20:
                 result = "讨论";

@@ -82,67 +82,67 @@ public partial class MIS_Task_TaskInfoView : System.Web.UI.Page
         return Status;
     }
 
-    protected string GetLevel(int Sta)
+    protected string GetLevel(int Level)
     {
-        string Status = "";
-        switch (Sta)
+        string result = "";
+        switch (Level)
         {
             case 0:
-                Status = "不重要不紧急";
+                result = "不重要不紧急";
                 break;
             case 1:
-                Status = "重要";
+                result = "重要";
                 break;
             case 2:
-                Status = "紧急";
+                result = "紧急";
                 break;
             case 3:
-                Status = "重要且紧急";
+                result = "重要且紧急";
                 break;
             default:
-                Status = "不重要不紧急";
+                result = "不重要不紧急";
                 break;
         }
-        return Status;
+        return result;
     }
 
-    protected string GetType(int Sta)
+    protected string GetType(int Type)
     {
-        string Status = "";
-        switch (Sta)
+        string result = "";
+        switch (Type)
         {
             case 0:
-                Status = "记录";
+                result = "记录";
                 break;
             case 2:
-                Status = "计划";
+                result = "计划";
                 break;
             case 4:
-                Status = "待办";
+                result = "待办";
                 break;
             case 6:
-                Status = "求助";
+                result = "求助";
                 break;
             case 7:
-                Status = "汇报";
+                result = "汇报";
                 break;
             case 8:
-                Status = "日志";
+                result = "日志";
                 break;
             case 9:
-                Status = "消息";
+                result = "消息";
                 break;
             case 10:
-                Status = "其他";
+                result = "其他";
                 break;
             case 20:
-                Status = "讨论";
+                result = "讨论";
                 break;
             default:
-                Status = "记录";
+                result = "记录";
                 break;
         }
-        return Status;
+        return result;
     }
     #endregion
 }
