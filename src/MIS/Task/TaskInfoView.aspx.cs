@@ -45,7 +45,7 @@ public partial class MIS_Task_TaskInfoView : System.Web.UI.Page
                     this.lblCreateTime.Text = model.CreateTime.ToString();
                     this.lblType.Text = GetType(model.Type);
                     this.lblLevel.Text = GetLevel(model.Level);
-                    this.lblInputer.Text = HttpUtility.HtmlEncode(model.Inputer.ToString());
+                    this.lblInputer.Text = HttpUtility.HtmlEncode(model.Inputer);
                     this.lblContent.Text = HttpUtility.HtmlEncode(model.Content);
                 }
             }
